@@ -715,6 +715,7 @@ namespace Belmetra
                 _adxOlFormsCollectionItem1.UseOfficeThemeForBackground = true;
                 _adxOlFormsManager1.Items.Add(_adxOlFormsCollectionItem1);
                 _adxOlFormsCollectionItem1.ExplorerLayout = AddinExpress.OL.ADXOlExplorerLayout.xplTopRm;
+                ApplicationBase.RecentSearchesChanged += SetSearchBoxToolbar;
 
             }
             catch (Exception fae)

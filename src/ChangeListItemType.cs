@@ -1,0 +1,8 @@
+namespace Belmetra
+{
+    public enum ChangeListItemType
+    {
+        MessageIsNew,
+        MessageIsDeleted
+    }
+}

@@ -1,0 +1,8 @@
+namespace Belmetra
+{
+    public enum LanguageCode
+    {
+        English,
+        German
+    }
+}
