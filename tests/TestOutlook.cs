@@ -27,6 +27,7 @@ namespace Belmetra.Tests
                 "Inbox/Projects\tAnna Berger\tanna@example.com\tAtlas budget\tApproved.\n" +
                 "Archive\tLena Schmidt\tlena@example.com\tWelcome\tWelcome to the team.\n");
             App = new _Application(mailbox, version);
+            File.Delete(mailbox);
             Module = new AddinModule();
             Window = App.Start(Module);
         }
