@@ -18,7 +18,7 @@ namespace AddinExpress.MSO
     public enum ADXOlExplorerItemTypes { olXplAll }
     public enum ADXMsoButtonStyle { msoButtonIcon, msoButtonIconAndCaption }
     public enum ADXRibbons { msrOutlookExplorer }
-    public enum ADXRibbonXControlSize { RibbonControlSizeRegular, RibbonControlSizeLarge }
+    public enum ADXRibbonXControlSize { RibbonControlSizeLarge }
 
     public class ADXErrorEventArgs : EventArgs
     {

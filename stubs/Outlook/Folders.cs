@@ -79,11 +79,6 @@ namespace Microsoft.Office.Interop.Outlook
     {
         private readonly List<MAPIFolder> _folders = new List<MAPIFolder>();
 
-        public int Count
-        {
-            get { return _folders.Count; }
-        }
-
         public IEnumerator GetEnumerator()
         {
             return _folders.GetEnumerator();

@@ -99,11 +99,9 @@ namespace Microsoft.Office.Interop.Outlook
     {
         internal Attachment(string path)
         {
-            PathName = path;
             FileName = Path.GetFileName(path);
         }
 
         public string FileName { get; private set; }
-        public string PathName { get; private set; }
     }
 }
