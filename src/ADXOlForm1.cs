@@ -102,7 +102,10 @@ namespace Belmetra
 
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
-            ApplicationBase.ShowSearchDialog(cbSearchBar.Text, Settings._isDesktopSearch);
+            string text = cbSearchBar.Text;
+            // The localized placeholder is no search text, so the dialog opens empty for it.
+            if (text == LanguageService.GetResourceString("Search...")) text = "";
+            ApplicationBase.ShowSearchDialog(text, Settings._isDesktopSearch);
         }
 
         private void toolStripButton2_Click(object sender, EventArgs e)

@@ -437,7 +437,7 @@ namespace Belmetra
             // 
             // adxKeyboardShortcutCorrespondence
             // 
-            this.adxKeyboardShortcutCorrespondence.ShortcutText = "Ctrl+X";
+            this.adxKeyboardShortcutCorrespondence.ShortcutText = "Ctrl+Shift+X";
             this.adxKeyboardShortcutCorrespondence.Action += new AddinExpress.MSO.ADXAction_EventHandler(this.adxKeyboardShortcutCorrespondence_Action);
             // 
             // adxRibbonTab1

@@ -227,7 +227,7 @@ namespace Belmetra
                 HandleShortcuts = true;
 
                 // All three keyboard shortcuts are switched off and their key texts cleared. The
-                // designer's Ctrl+F, Ctrl+K and Ctrl+X bindings are therefore not active.
+                // designer's Ctrl+F, Ctrl+K and Ctrl+Shift+X bindings are therefore not active.
                 this.adxKeyboardShortcutOpenSearchdialog.Enabled = false;
                 this.adxKeyboardShortcutOpenSearchdialog.ShortcutText = "";
 
