@@ -26,7 +26,7 @@ namespace Belmetra
                 bSubject.Text = LanguageService.GetResourceString("SearchToolbarFindeMoreText");
                 cbSearchBar.Text = LanguageService.GetResourceString("Search...");
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
@@ -45,7 +45,7 @@ namespace Belmetra
                     cbSearchBar.Text = LanguageService.GetResourceString("Search...");
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             {
             }
         }
@@ -69,11 +69,9 @@ namespace Belmetra
             {
                 e.Handled = true;
                 e.SuppressKeyPress = true;
-                string text = cbSearchBar.Text;
-                string resourceString = LanguageService.GetResourceString("Search...");
                 // Pressing Enter on the localized placeholder text opens nothing, so a search only
                 // runs for text the user typed.
-                if (text != resourceString)
+                if (cbSearchBar.Text != LanguageService.GetResourceString("Search..."))
                 {
                     ApplicationBase.ShowSearchDialog(cbSearchBar.Text, Settings._isDesktopSearch);
                 }
@@ -96,8 +94,8 @@ namespace Belmetra
         {
             // Width left for the search box after the three buttons plus 30 pixels of slack; e.g.
             // 600 - (90+120+83+30) = 277. A narrow strip can make this negative.
-            int num = toolStripButton1.Size.Width + bPerson.Size.Width + bSubject.Size.Width + 30;
-            cbSearchBar.Size = new System.Drawing.Size(toolStrip1.Size.Width - num, cbSearchBar.Size.Height);
+            int buttonsWidth = toolStripButton1.Size.Width + bPerson.Size.Width + bSubject.Size.Width + 30;
+            cbSearchBar.Size = new System.Drawing.Size(toolStrip1.Size.Width - buttonsWidth, cbSearchBar.Size.Height);
         }
 
         private void toolStripButton1_Click(object sender, EventArgs e)
@@ -156,7 +154,7 @@ namespace Belmetra
 
             
             toolStrip1.GripStyle = ToolStripGripStyle.Hidden;
-            toolStrip1.Items.AddRange(new ToolStripItem[4]
+            toolStrip1.Items.AddRange(new ToolStripItem[]
             {
                 toolStripButton1,
                 cbSearchBar,
