@@ -865,7 +865,7 @@ namespace Belmetra
                 {
                     startWithSearch = this.adxCommandBarComboBox2.Text;
 
-                    ((ADXCustomCommandBarComboBox)this.adxCommandBarComboBox2).Clear();
+                    this.adxCommandBarComboBox2.Clear();
                 }
             }
             catch (Exception fae)
@@ -958,7 +958,7 @@ namespace Belmetra
                               string captionUserGuide, string tooltipUserGuide, string captionTryProfessional, string tooltipTryProfessional,
                               string captionSwitchToFree, string tooltipSwitchToFree, string inTextBoxSearch)
         {
-            ((ADXRibbonCustomComboBox)this.adxRibbonComboBox1).Text = inTextBoxSearch;
+            this.adxRibbonComboBox1.Text = inTextBoxSearch;
 
             // The labels are stored first, so toolbar forms created later receive them through
             // ShowToolbar.
@@ -1068,7 +1068,7 @@ namespace Belmetra
         /// </summary>
         private void StartSearchRibbon()
         {
-            string startWithSearch = ((ADXRibbonCustomComboBox)this.adxRibbonComboBox1).Text;
+            string startWithSearch = this.adxRibbonComboBox1.Text;
 
             try
             {

@@ -76,9 +76,9 @@ namespace AddinExpress.MSO
         }
     }
 
-    public class ADXCustomCommandBarComboBox : ADXCommandBarControl
+    public class ADXCommandBarComboBox : ADXCommandBarControl
     {
-        public ADXCustomCommandBarComboBox(IContainer container) : base(container)
+        public ADXCommandBarComboBox(IContainer container) : base(container)
         {
         }
 
@@ -101,13 +101,6 @@ namespace AddinExpress.MSO
             Text = typed;
             if (Change != null)
                 Change(this);
-        }
-    }
-
-    public class ADXCommandBarComboBox : ADXCustomCommandBarComboBox
-    {
-        public ADXCommandBarComboBox(IContainer container) : base(container)
-        {
         }
     }
 

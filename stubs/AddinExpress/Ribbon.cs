@@ -75,9 +75,9 @@ namespace AddinExpress.MSO
         }
     }
 
-    public class ADXRibbonCustomComboBox : ADXRibbonControl
+    public class ADXRibbonComboBox : ADXRibbonControl
     {
-        public ADXRibbonCustomComboBox(IContainer container) : base(container)
+        public ADXRibbonComboBox(IContainer container) : base(container)
         {
         }
 
@@ -95,13 +95,6 @@ namespace AddinExpress.MSO
             Text = typed;
             if (OnChange != null)
                 OnChange(this, this, typed);
-        }
-    }
-
-    public class ADXRibbonComboBox : ADXRibbonCustomComboBox
-    {
-        public ADXRibbonComboBox(IContainer container) : base(container)
-        {
         }
     }
 }

@@ -176,7 +176,7 @@ namespace Microsoft.Office.Interop.Outlook
             if (!control.Visible)
                 return;
             ADXRibbonButton button = control as ADXRibbonButton;
-            ADXRibbonCustomComboBox comboBox = control as ADXRibbonCustomComboBox;
+            ADXRibbonComboBox comboBox = control as ADXRibbonComboBox;
             if (button != null)
             {
                 ToolStripItem item = items.Add(button.Caption);
@@ -215,7 +215,7 @@ namespace Microsoft.Office.Interop.Outlook
             if (control.BeginGroup)
                 items.Add(new ToolStripSeparator());
             ADXCommandBarButton button = control as ADXCommandBarButton;
-            ADXCustomCommandBarComboBox comboBox = control as ADXCustomCommandBarComboBox;
+            ADXCommandBarComboBox comboBox = control as ADXCommandBarComboBox;
             ADXCommandBarPopup popup = control as ADXCommandBarPopup;
             if (button != null)
             {
