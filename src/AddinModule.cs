@@ -96,8 +96,6 @@ namespace Belmetra
 
                 ApplicationBaseLogToFile("AddinStartupComplete...");
 
-                string svpath = this.ADXAppDomain.BaseDirectory;
-
                 if (_disabledToolbar || _disabledBelmetra || _disabledPlugin)
                 {
                     HideToolbar();
@@ -512,7 +510,7 @@ namespace Belmetra
 
 
 
-        string _s = "";
+        string _logText = "";
 
 
 
@@ -558,14 +556,14 @@ namespace Belmetra
         }
 
         /// <summary>
-        /// Besides writing to the log file, each message is appended to _s, which grows for the
-        /// lifetime of the add-in.
+        /// Besides writing to the log file, each message is appended to _logText, which grows for
+        /// the lifetime of the add-in.
         /// </summary>
         private void ApplicationBaseLogToFile(string p)
         {
             try
             {
-                _s = _s + p + "\r\n";
+                _logText = _logText + p + "\r\n";
 
                 Logger.LogToFile("PLUGIN " + p);
             }
@@ -573,8 +571,8 @@ namespace Belmetra
         }
 
         /// <summary>
-        /// This overload does not append to _s and has no try, so a logging failure propagates to
-        /// the caller.
+        /// This overload does not append to _logText and has no try, so a logging failure propagates
+        /// to the caller.
         /// </summary>
         private void ApplicationBaseLogToFile(string p, Exception ee)
         {
@@ -947,7 +945,7 @@ namespace Belmetra
         /// last argument becomes the ribbon combo box placeholder.
         /// </summary>
         private void SetButtonDescriptions(
-                              string descToobarPerson, string descToolbarSubject, string captionSearch, string tooltipSearch, string captionTextbox,
+                              string descToolbarPerson, string descToolbarSubject, string captionSearch, string tooltipSearch, string captionTextbox,
                               string tooltipTextbox, string captionOptions, string tooltipOptions, string captionIndexer, string tooltipIndexer,
                               string captionHelp, string tooltipHelp, string captionConversation, string tooltipConversation,
                               string captionFindMore, string tooltipFindMore, string captionRegister, string tooltipRegister,
@@ -962,7 +960,7 @@ namespace Belmetra
 
             // The labels are stored first, so toolbar forms created later receive them through
             // ShowToolbar.
-            _descPerson = descToobarPerson;
+            _descPerson = descToolbarPerson;
             _descSubject = descToolbarSubject;
 
             SetToolbarLabels();

@@ -16,7 +16,6 @@ namespace AddinExpress.MSO
 
         public object HostApplication { get; private set; }
         public string HostVersion { get; private set; }
-        public AppDomain ADXAppDomain { get { return AppDomain.CurrentDomain; } }
         public bool HandleShortcuts { get; set; }
         public string AddinName { get; set; }
         public string Description { get; set; }
