@@ -1,8 +1,3 @@
-using AddinExpress.MSO;
-using Microsoft.Office.Core;
-using Belmetra;
-using AddinExpress.OL;
-
 namespace Belmetra
 {
     public class Settings
@@ -11,7 +6,7 @@ namespace Belmetra
         /// <summary>
         /// Starts equal to IS_DESKTOP_BYDEFAULT; public static, so any code may change it.
         /// </summary>
-        public static bool _isDesktopSearch = false;
+        public static bool _isDesktopSearch = IS_DESKTOP_BYDEFAULT;
 
 
     }
